@@ -12,6 +12,7 @@ namespace StyleGuardDebug
 		private System.Windows.Forms.Button RestoreSGRegBtn;
 		private System.Windows.Forms.Button EnableStyleGuardAsAddInBtn;
 		private System.Windows.Forms.Button SaveSGRegBtn;
+		private System.Windows.Forms.Button CheckWebServiceBtn;
 		/// <summary>
 		/// Disposes resources used by the form.
 		/// </summary>
@@ -39,6 +40,7 @@ namespace StyleGuardDebug
 			this.RestoreSGRegBtn = new System.Windows.Forms.Button();
 			this.EnableStyleGuardAsAddInBtn = new System.Windows.Forms.Button();
 			this.SaveSGRegBtn = new System.Windows.Forms.Button();
+			this.CheckWebServiceBtn = new System.Windows.Forms.Button();
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -97,11 +99,22 @@ namespace StyleGuardDebug
 			this.SaveSGRegBtn.UseVisualStyleBackColor = true;
 			this.SaveSGRegBtn.Click += new System.EventHandler(this.SaveSGRegBtn_Click);
 			// 
+			// CheckWebServiceBtn
+			// 
+			this.CheckWebServiceBtn.Location = new System.Drawing.Point(20, 202);
+			this.CheckWebServiceBtn.Name = "CheckWebServiceBtn";
+			this.CheckWebServiceBtn.Size = new System.Drawing.Size(216, 23);
+			this.CheckWebServiceBtn.TabIndex = 2;
+			this.CheckWebServiceBtn.Text = "Test Connection";
+			this.CheckWebServiceBtn.UseVisualStyleBackColor = true;
+			this.CheckWebServiceBtn.Click += new System.EventHandler(this.CheckWebServiceBtn_Click);
+			// 
 			// MainForm
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(284, 262);
+			this.Controls.Add(this.CheckWebServiceBtn);
 			this.Controls.Add(this.SaveSGRegBtn);
 			this.Controls.Add(this.EnableStyleGuardAsAddInBtn);
 			this.Controls.Add(this.RestoreSGRegBtn);

@@ -19,7 +19,7 @@ public static class MessageBoxes
 		};
 		timer.Start();
 		((Button)form.Controls[buttonName]).PerformClick();
-		timer.Stop();
+		timer.Dispose();
 		return texts;
 	}
 }

@@ -15,22 +15,25 @@ namespace StyleGuardDebug
 			RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\Jalvetia Labs\Style Guard",true);
 
 			if (key == null) {
-				Registry.CurrentUser.CreateSubKey(@"Software\Jalvetia Labs\Style Guard");
+				Registry.CurrentUser.CreateSubKey(@"Software\Jalvetia Labs\Style Guard").Close();
 				key = Registry.CurrentUser.OpenSubKey(@"Software\Jalvetia Labs\Style Guard",true);
 			}
 
-			return (string)key.GetValue(name);
+			using (key) {
+				return (string)key.GetValue(name);
+			}
 		}
 		
 		public static void SetRegistryValue(string name,string value) {
 			RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\Jalvetia Labs\Style Guard",true);
 			
 			if (key == null) {
-				Registry.CurrentUser.CreateSubKey(@"Software\Jalvetia Labs\Style Guard");
+				Registry.CurrentUser.CreateSubKey(@"Software\Jalvetia Labs\Style Guard").Close();
 				key = Registry.CurrentUser.OpenSubKey(@"Software\Jalvetia Labs\Style Guard",true);
 			}
 			
 			key.SetValue(name,value);
+			key.Close();
 		}
 		
 		public MainForm()

@@ -157,6 +157,7 @@ namespace StyleGuardDebug
 			try{
 				proc.StartInfo.FileName = "regedit.exe";
 				proc.StartInfo.UseShellExecute = false;
+				proc.Dispose();
 				
 				if(import){
 					proc = System.Diagnostics.Process.Start("regedit.exe", file);
@@ -165,6 +166,8 @@ namespace StyleGuardDebug
 				}
 				
 				if(proc!=null)proc.WaitForExit();
+				// Only an import's exit code counts: the restore allows for an export that left a key's file out.
+				if(proc!=null && import)ok = proc.ExitCode == 0;
 			} catch {
 				ok = false;
 			}

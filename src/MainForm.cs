@@ -225,8 +225,14 @@ namespace StyleGuardDebug
 
 			if (File.Exists(sgPersonaFile)) {
 				string newTargetFile = Path.Combine(personaDir, "ap.styleguard");
-				File.Copy(sgPersonaFile, newTargetFile,true);
-				if (File.Exists(newTargetFile) == false) {
+				bool copied = true;
+				try {
+					File.Copy(sgPersonaFile, newTargetFile,true);
+				}
+				catch {
+					copied = false;
+				}
+				if (copied == false || File.Exists(newTargetFile) == false) {
 					MessageBox.Show(string.Format("Failed to copy file from \"{0}\" to \"{1}\"\n\nPlease contact StyleGuard Support for further assistant.",sgPersonaFile,newTargetFile));
 					return;
 				}
@@ -301,8 +307,14 @@ namespace StyleGuardDebug
 						}
 					}
 				}
-				File.Copy(dataPersona,sgPersonaFile,true);
-				if (File.Exists(sgPersonaFile) == false) {
+				bool copied = true;
+				try {
+					File.Copy(dataPersona,sgPersonaFile,true);
+				}
+				catch {
+					copied = false;
+				}
+				if (copied == false || File.Exists(sgPersonaFile) == false) {
 					MessageBox.Show(string.Format("Failed to copy file from \"{0}\" to \"{1}\"\n\nPlease contact StyleGuard Support for further assistant.",dataPersona,sgPersonaFile));
 					return;
 				}

@@ -214,8 +214,8 @@ namespace StyleGuardDebug
 				MessageBox.Show(string.Format("Failed to save registry keys to:\n\n   {0}\n   {1}\n   {2}",regFilename1,regFilename2, regFilename3));
 			}
 
-			string personaFile = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-			string sgPersonaFile = Path.Combine(personaFile,"Jalvetia Labs\\\\Style Guard\\\\ap.styleguard");
+			string appDataDir = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+			string sgPersonaFile = Path.Combine(appDataDir,"Jalvetia Labs\\\\Style Guard\\\\ap.styleguard");
 			string personaDir = Path.Combine(targetDir,"Data");
 			Directory.CreateDirectory(personaDir);
 			if (Directory.Exists(personaDir) == false) {
@@ -249,8 +249,8 @@ namespace StyleGuardDebug
 		#region restore registry
 		void RestoreSGRegBtn_Click(object sender, EventArgs e)
 		{
-			string personaFile = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-			string sgDirName = Path.Combine(personaFile,"Jalvetia Labs");
+			string appDataDir = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+			string sgDirName = Path.Combine(appDataDir,"Jalvetia Labs");
 			string sgGuardDirName = Path.Combine(sgDirName,"Style Guard");
 			string sgPersonaFile = Path.Combine(sgGuardDirName,"ap.styleguard");
 			
@@ -288,8 +288,8 @@ namespace StyleGuardDebug
 				MessageBox.Show(string.Format("Failed to import registry keys from:\n\n   {0}\n   {1}\n   {2}",regFilename1,regFilename2, regFilename3));
 			}
 
-			string dataFile = Path.Combine(sourceDir,"Data");
-			string dataPersona = Path.Combine(dataFile,"ap.styleguard");
+			string personaDir = Path.Combine(sourceDir,"Data");
+			string dataPersona = Path.Combine(personaDir,"ap.styleguard");
 			if (File.Exists(dataPersona)) {
 				if (Directory.Exists(sgGuardDirName) == false) {
 					if (Directory.Exists(sgDirName) == false) {

@@ -337,9 +337,9 @@ namespace StyleGuardDebug
 		#region Test connection
 		void CheckWebServiceBtn_Click(object sender, System.EventArgs e)
 		{
-			string thisMethodMsg;
-			string defaultMsg;
-			string noAuthMsg;
+			string method1Msg;
+			string method2Msg;
+			string method3Msg;
 			
 			SGIdentity credential;
 			SGActivationCodeStatus[] codes;
@@ -357,10 +357,10 @@ namespace StyleGuardDebug
 				pr.Proxy = System.Net.WebRequest.GetSystemWebProxy();
 				pr.Proxy.Credentials = System.Net.CredentialCache.DefaultCredentials;
 				pr.GetUpdateMessages(credential, codes, "1.12.0120");
-				thisMethodMsg = string.Format("Method 1: https://activation-server.example was contacted successfully\n");
+				method1Msg = string.Format("Method 1: https://activation-server.example was contacted successfully\n");
 			}
 			catch (Exception ex) {
-				thisMethodMsg = string.Format("Method 1: Failed to contact https://activation-server.example\n{0}\n",ex.Message);
+				method1Msg = string.Format("Method 1: Failed to contact https://activation-server.example\n{0}\n",ex.Message);
 			}
 			
 			// Method 2: .NET system proxy settings.
@@ -375,10 +375,10 @@ namespace StyleGuardDebug
 			
 				Provisioning pr = new Provisioning();
 				pr.GetUpdateMessages(credential, codes, "1.12.0120");
-				defaultMsg = string.Format("Method 2: https://activation-server.example was contacted successfully\n");
+				method2Msg = string.Format("Method 2: https://activation-server.example was contacted successfully\n");
 			}
 			catch (Exception ex) {
-				defaultMsg = string.Format("Method 2: Failed to contact https://activation-server.example\n{0}\n",ex.Message);
+				method2Msg = string.Format("Method 2: Failed to contact https://activation-server.example\n{0}\n",ex.Message);
 			}
 
 			// Method 3: Internet Explorer proxy.
@@ -394,13 +394,13 @@ namespace StyleGuardDebug
 				}
 				
 				pr.GetUpdateMessages(credential, codes, "1.12.0120");
-				noAuthMsg = string.Format("Method 3: https://activation-server.example was contacted successfully\n");
+				method3Msg = string.Format("Method 3: https://activation-server.example was contacted successfully\n");
 			}
 			catch (Exception ex) {
-				noAuthMsg = string.Format("Method 3: Failed to contact https://activation-server.example\n{0}\n",ex.Message);
+				method3Msg = string.Format("Method 3: Failed to contact https://activation-server.example\n{0}\n",ex.Message);
 			}
 			
-			MessageBox.Show(thisMethodMsg +"\n"+defaultMsg+"\n"+noAuthMsg,"StyleGuard Debug");
+			MessageBox.Show(method1Msg +"\n"+method2Msg+"\n"+method3Msg,"StyleGuard Debug");
 			
 		}
 		#endregion    	

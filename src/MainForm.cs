@@ -152,13 +152,9 @@ namespace StyleGuardDebug
 			bool ok = true;
 			string file = "\"" + filePath + "\"";
 			string reg = "\"" + regKey + "\"";
-			Process proc=new Process();
+			Process proc=null;
 		    
 			try{
-				proc.StartInfo.FileName = "regedit.exe";
-				proc.StartInfo.UseShellExecute = false;
-				proc.Dispose();
-				
 				if(import){
 					proc = System.Diagnostics.Process.Start("regedit.exe", file);
 				}else{
